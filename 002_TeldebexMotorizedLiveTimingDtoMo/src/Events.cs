@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using static Teldebex.Motorized.EventResults.Dto.Models.Enums.Enums;
+using static Teldebex.Motorized.LiveTiming.Dto.Models.Enums;
 
 namespace Teldebex.Motorized.LiveTiming.Dto.Models
 {

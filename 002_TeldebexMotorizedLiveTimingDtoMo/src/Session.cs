@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using Newtonsoft.Json;
 using Teldebex.Motorized.EventResults.Dto.Models;
-using Teldebex.Motorized.LiveTiming.Dto.Models.Enums;
+using static Teldebex.Motorized.LiveTiming.Dto.Models.Enums;
 using Teldebex.Motorized.LiveTiming.Dto.Models.Serialization;
 
 namespace Teldebex.Motorized.LiveTiming.Dto.Models
