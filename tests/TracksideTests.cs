@@ -46,16 +46,19 @@ namespace Backend.Tests
         {
             recordNumber++;
             Execute("INSERT INTO tp_realtime_viewer (tp_record_nbr, tp_id, event_id, session_id, class_id, racer_id, brand_id, race_type, moto_nbr, time_scanned, lap_nbr) " +
-                $"VALUES ({recordNumber}, '{tpId}', 7, 2, 3, 41, 2, '{raceType}', 1, '14:03:21.250', 3)");
+                "VALUES (@record, @tp_id, 7, 2, 3, 41, 2, @race_type, 1, '14:03:21.250', 3)",
+                new SqliteParameter("@record", recordNumber), new SqliteParameter("@tp_id", tpId), new SqliteParameter("@race_type", raceType));
             return recordNumber;
         }
 
-        private void Execute(string sql)
+        private void Execute(string sql, params SqliteParameter[] parameters)
         {
             using (var connection = new SqliteConnection("Data Source=" + Path))
             {
                 connection.Open();
-                new SqliteCommand(sql, connection).ExecuteNonQuery();
+                var command = new SqliteCommand(sql, connection);
+                command.Parameters.AddRange(parameters);
+                command.ExecuteNonQuery();
             }
         }
     }
