@@ -1,6 +1,6 @@
 // Stand-in for the distributor server that the feed app posts to: it listens on
-// http://localhost:5000/ (or the prefix given as the first argument), prints what a POST to
-// /api/tracksideview or /api/log holds, and answers 200 for what it can read, 400 for the rest.
+// http://localhost:5000/, prints what a POST to /api/tracksideview or /api/log holds, and answers
+// 200 for what it can read, 400 for the rest.
 using System;
 using System.IO;
 using System.Net;
@@ -12,12 +12,12 @@ namespace Distributor
 {
     internal static class Program
     {
-        private static void Main(string[] args)
+        private static void Main()
         {
             var listener = new HttpListener();
-            listener.Prefixes.Add(args.Length > 0 ? args[0] : "http://localhost:5000/");
+            listener.Prefixes.Add("http://localhost:5000/");
             listener.Start();
-            Console.WriteLine("Distributor listening on " + string.Join(", ", listener.Prefixes));
+            Console.WriteLine("Distributor listening on http://localhost:5000/");
             while (true)
             {
                 var context = listener.GetContext();
