@@ -39,6 +39,7 @@ namespace Backend.Tests
         [InlineData(5250, "5.250")]
         [InlineData(-65250, "-1:05.250")]
         [InlineData(-3723004, "-1:02:03.004")]
+        [InlineData(93784005, "26:03:04.005")]
         public void Each_size_of_time_has_its_own_form_and_reads_back(int milliseconds, string text)
         {
             var ts = TimeSpan.FromMilliseconds(milliseconds);

@@ -43,7 +43,8 @@ namespace Teldebex.Motorized.EventResults.Dto.Models.Common.Utils
                     }
                     break;
                 case TimeSpanPart.Hours:
-                    if (valueAsInt >= 0 && valueAsInt <= 24)
+                    // No upper bound: TimeSpanExtensions folds days into hours, as in "26:03:04.005".
+                    if (valueAsInt >= 0)
                     {
                         ts = ts.Add(new TimeSpan(0, valueAsInt, 0, 0, 0));
                     }
