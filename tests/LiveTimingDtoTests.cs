@@ -46,10 +46,15 @@ namespace Backend.Tests
         public void Date_time_is_day_first_and_null_stays_null()
         {
             var converter = new CustomDateTimeConverter();
-            Assert.Equal("\"31-12-2020 23:59:59.123\"", JsonConvert.SerializeObject(new DateTime(2020, 12, 31, 23, 59, 59, 123), converter));
+            Assert.Equal("\"31-12-2020 23:59:59.123\"", JsonConvert.SerializeObject(new DateTime(2020, 12, 31, 23, 59, 59, 123, DateTimeKind.Utc), converter));
             var read = JsonConvert.DeserializeObject<DateTime?>("\"31-12-2020 23:59:59.123\"", converter);
             Assert.Equal(new DateTime(2020, 12, 31, 23, 59, 59, 123, DateTimeKind.Utc), read.Value.ToUniversalTime());
             Assert.Null(JsonConvert.DeserializeObject<DateTime?>("null", converter));
+
+            // The tests run outside UTC (test.runsettings), so a local time must come back unshifted.
+            var scheduled = new DateTime(2026, 4, 12, 14, 0, 0, DateTimeKind.Local);
+            var json = JsonConvert.SerializeObject(new Session { ScheduledTimestamp = scheduled });
+            Assert.Equal(scheduled, JsonConvert.DeserializeObject<Session>(json).ScheduledTimestamp);
         }
 
         [Fact]

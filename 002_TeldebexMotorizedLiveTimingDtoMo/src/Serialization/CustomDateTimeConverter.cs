@@ -14,12 +14,12 @@ namespace Teldebex.Motorized.LiveTiming.Dto.Models.Serialization
         public const string Format = "dd-MM-yyyy HH:mm:ss.fff";
 
         /// <summary>
-        /// Writes day-first using the invariant culture, e.g. "31-12-2020 23:59:59.123", so output
-        /// does not depend on the machine culture.
+        /// Writes the time in UTC, day-first using the invariant culture, e.g. "31-12-2020 23:59:59.123",
+        /// so output does not depend on the machine culture or time zone.
         /// </summary>
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            writer.WriteValue(((DateTime)value).ToString(Format, CultureInfo.InvariantCulture));
+            writer.WriteValue(((DateTime)value).ToUniversalTime().ToString(Format, CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -30,10 +30,9 @@ namespace Teldebex.Motorized.LiveTiming.Dto.Models.Serialization
             if (reader.Value == null) return null;
 
             DateTime dt;
-            // The result of TryParseExact is ignored, so unparseable input yields
-            // DateTime.MinValue rather than an error. AssumeUniversal also converts the value to
-            // local time.
-            DateTime.TryParseExact(reader.Value.ToString(), Format, CultureInfo.InvariantCulture,  DateTimeStyles.AssumeUniversal, out dt);
+            // Unparseable input throws a FormatException. The text is UTC, and AssumeUniversal
+            // converts it to local time.
+            dt = DateTime.ParseExact(reader.Value.ToString(), Format, CultureInfo.InvariantCulture,  DateTimeStyles.AssumeUniversal);
             return dt;
         }
     }
