@@ -25,6 +25,7 @@ namespace Teldebex.Motorized.FeedApp
             {
                 var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Elvitra Feed App\", true);
                 var value = key?.GetValue("Username");
+                key?.Close();
                 if (value != null)
                 {
                     Username = value.ToString();
@@ -50,6 +51,7 @@ namespace Teldebex.Motorized.FeedApp
             {
                 var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Elvitra Feed App\", true);
                 var value = key?.GetValue("ComputerId");
+                key?.Close();
                 if (value != null)
                 {
                     ComputerId = value.ToString();
@@ -63,6 +65,7 @@ namespace Teldebex.Motorized.FeedApp
                       .Select(s => s[random.Next(s.Length)]).ToArray());
                     key = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\Elvitra Feed App\");
                     key.SetValue("ComputerId", ComputerId);
+                    key.Close();
                 }
             }
             return ComputerId;
@@ -76,6 +79,7 @@ namespace Teldebex.Motorized.FeedApp
                     return _uploadInterval.Value;
                 var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\Elvitra Feed App\");
                 var value = key?.GetValue("UploadInterval");
+                key?.Close();
                 if (value != null)
                 {
                     // A stored value is parsed on every read and not cached, so this path hits the
