@@ -35,9 +35,7 @@ namespace Teldebex.Motorized.FeedApp
 
         private static string TrackSideDb()
         {
-            var path = (string)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\ODBC\ODBC.INI\Trackside", "DBQ", null);
-
-            return path;
+            return (string)Microsoft.Win32.Registry.GetValue(@"HKEY_CURRENT_USER\Software\ODBC\ODBC.INI\Trackside", "DBQ", null);
         }
 
         /// <summary>
@@ -100,7 +98,7 @@ namespace Teldebex.Motorized.FeedApp
         public static bool CreateFeed()
         {
             var hasData = false;
-            var queryIntro = "(";
+            var recordNumberList = "(";
             var sw = new Stopwatch();
             sw.Start();
             // With 5-second ticks this clears the cache on the 13th tick (65 > 60), so every racer
@@ -120,7 +118,7 @@ namespace Teldebex.Motorized.FeedApp
                     if (!racers.ContainsKey(tpId))
                     {
                         //Request FULL tracksite row for this new racer.
-                        queryIntro += tpRecordNbr + ",";
+                        recordNumberList += tpRecordNbr + ",";
                         //Add them to the dictionary so that we don't request rows again.
                         racers.Add(tpId, tpRecordNbr);
                         hasData = true;
@@ -131,21 +129,21 @@ namespace Teldebex.Motorized.FeedApp
                     if (tpRecordNbr == racers[tpId])
                     {
                         //Request FULL tracksite row
-                        queryIntro += tpRecordNbr + ",";
+                        recordNumberList += tpRecordNbr + ",";
                     }
                     else if (tpRecordNbr > racers[tpId])
                     {
                         //Racer has had their position updated, request full row.
-                        queryIntro += tpRecordNbr + ",";
+                        recordNumberList += tpRecordNbr + ",";
                         //Update the dictionary with the latest row count.
-                        racers[tpId] = (tpRecordNbr);
+                        racers[tpId] = tpRecordNbr;
                         hasData = true;
                     }
                 }
                 // Strips the trailing comma, so "(12,15," becomes "(12,15)"; if the viewer table
                 // is empty it stays "()", which is only used when hasData is true.
-                queryIntro = queryIntro.Trim(',');
-                queryIntro += ")";
+                recordNumberList = recordNumberList.Trim(',');
+                recordNumberList += ")";
             }
             if (hasData)
             {
@@ -157,7 +155,7 @@ namespace Teldebex.Motorized.FeedApp
                     " INNER JOIN event_classes ON tp_realtime_viewer.class_id = event_classes.class_id AND tp_realtime_viewer.event_id = event_classes.event_id) " +
                     " INNER JOIN racer_info ON tp_realtime_viewer.racer_id = racer_info.racer_id) " +
                     " INNER JOIN machine_brands ON tp_realtime_viewer.brand_id = machine_brands.machine_brand_id) " +
-                    " WHERE tp_realtime_viewer.tp_record_nbr IN " + queryIntro;
+                    " WHERE tp_realtime_viewer.tp_record_nbr IN " + recordNumberList;
 
                 cmd = new OleDbCommand(query, _dbConnection);
                 // The previous rows are replaced only when there is new data; otherwise the old
