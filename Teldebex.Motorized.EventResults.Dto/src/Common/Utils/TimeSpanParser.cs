@@ -12,7 +12,7 @@ namespace Teldebex.Motorized.EventResults.Dto.Models.Common.Utils
         /// <summary>
         /// Applies the parts one per call, smallest unit first, until the list is empty.
         /// </summary>
-        private static TimeSpan ConverToTimeSpan(TimeSpan ts, IList<Tuple<TimeSpanPart, string>> timeSpanParts)
+        private static TimeSpan ConvertToTimeSpan(TimeSpan ts, IList<Tuple<TimeSpanPart, string>> timeSpanParts)
         {
             if (!timeSpanParts.Any())
             {
@@ -56,7 +56,7 @@ namespace Teldebex.Motorized.EventResults.Dto.Models.Common.Utils
                     }
                     break;
             }
-            return ConverToTimeSpan(ts, timeSpanParts.Skip(1).ToList());
+            return ConvertToTimeSpan(ts, timeSpanParts.Skip(1).ToList());
         }
 
         /// <summary>
@@ -80,11 +80,11 @@ namespace Teldebex.Motorized.EventResults.Dto.Models.Common.Utils
             }
             // Reversed so the last part is paired with Milliseconds. Example: "1:02.345" gives
             // 345, 02, 1, which is 1 min 2 s 345 ms.
-            var allmSecs = strTs.Split(new[] { ':', '.' }).Reverse();
+            var textParts = strTs.Split(new[] { ':', '.' }).Reverse();
             // Zip stops at the shorter list, so parts beyond Days are ignored.
-            var timeSpanParts = Enum.GetValues(typeof(TimeSpanPart)).Cast<TimeSpanPart>().Zip(allmSecs, Tuple.Create).ToList();
+            var timeSpanParts = Enum.GetValues(typeof(TimeSpanPart)).Cast<TimeSpanPart>().Zip(textParts, Tuple.Create).ToList();
 
-            var ts = ConverToTimeSpan(TimeSpan.Zero, timeSpanParts);
+            var ts = ConvertToTimeSpan(TimeSpan.Zero, timeSpanParts);
 
             // A leading "-" negates the whole value, so "-0.500" gives -500 ms.
             return strTs.StartsWith("-") ? -ts : ts;
