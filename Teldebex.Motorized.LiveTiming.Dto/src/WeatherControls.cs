@@ -49,7 +49,7 @@ namespace Teldebex.Motorized.LiveTiming.Dto.Models
         public double Temperature { get; set; }
 
         /// <summary>
-        /// Parse with CultureInvariant.InfoFormat object
+        /// Parse with CultureInfo.InvariantCulture
         /// </summary>
         [JsonProperty("ts")]
         [JsonConverter(typeof(CustomDateTimeConverter))]

@@ -29,11 +29,9 @@ namespace Teldebex.Motorized.LiveTiming.Dto.Models.Serialization
         {
             if (reader.Value == null) return null;
 
-            DateTime dt;
             // Unparseable input throws a FormatException. The text is UTC, and AssumeUniversal
             // converts it to local time.
-            dt = DateTime.ParseExact(reader.Value.ToString(), Format, CultureInfo.InvariantCulture,  DateTimeStyles.AssumeUniversal);
-            return dt;
+            return DateTime.ParseExact(reader.Value.ToString(), Format, CultureInfo.InvariantCulture,  DateTimeStyles.AssumeUniversal);
         }
     }
 }
