@@ -49,11 +49,11 @@ namespace Teldebex.Motorized.EventResults.Dto.Models.Common.Extensions
             if (totalHours >= 1)
             {
                 // Works on the absolute value; the sign is added afterwards by SetSign.
-                var otherTimeSpan = new TimeSpan(Math.Abs(ts.Ticks));
+                var absoluteTimeSpan = new TimeSpan(Math.Abs(ts.Ticks));
 
                 // Days are folded into hours, so 1 day 2 h 3 min is written "26:03:00.000".
                 var formattedRep =
-                    $"{(otherTimeSpan.Days * 24) + otherTimeSpan.Hours}:{otherTimeSpan.Minutes:00}:{otherTimeSpan.Seconds:00}.{otherTimeSpan.Milliseconds:000}";
+                    $"{(absoluteTimeSpan.Days * 24) + absoluteTimeSpan.Hours}:{absoluteTimeSpan.Minutes:00}:{absoluteTimeSpan.Seconds:00}.{absoluteTimeSpan.Milliseconds:000}";
 
                 return SetSign(ts,formattedRep);
             }
