@@ -31,12 +31,12 @@ namespace Teldebex.Motorized.FeedApp
 
         private static void ElvitraFeedUpdate(object sender, EventArgs e)
         {
-            var sum = Trackside.Update();
+            var bytesSent = Trackside.Update();
             statusform?.UpdateFeedStatus();
             // The interval is re-read after every upload, so a new value from the registry takes
             // effect from the next tick without a restart.
             updateTimer.Interval = Registry.UploadInterval * 1000;
-            DataUsage.UpdateDataSent(sum);
+            DataUsage.UpdateDataSent(bytesSent);
         }
     }
 }

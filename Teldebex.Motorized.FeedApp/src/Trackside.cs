@@ -58,18 +58,18 @@ namespace Teldebex.Motorized.FeedApp
         public static int Update()
         {
             var hasData = false;
-            var sum = 0;
+            var bytesSent = 0;
             try
             {
                 Init();
                 // No upload happens until a user name is set, but the connection is still opened
                 // first.
                 if (string.IsNullOrEmpty(Registry.User()))
-                    return sum;
+                    return bytesSent;
                 hasData = CreateFeed();
                 if (hasData)
                 {
-                    sum = Send();
+                    bytesSent = Send();
                 }
 
                 FeedApp.Default.Status = "Connected as " + Registry.User();
@@ -88,7 +88,7 @@ namespace Teldebex.Motorized.FeedApp
                     _dbConnection = null;
                 }
             }
-            return sum;
+            return bytesSent;
         }
 
         /// <summary>
@@ -269,7 +269,7 @@ namespace Teldebex.Motorized.FeedApp
 
             // Counts UTF-16 bytes, two per character, times the attempts, so a 10,000-character
             // body sent once counts as 20,000.
-            return (request.Attempts * System.Text.Encoding.Unicode.GetByteCount(json));
+            return request.Attempts * System.Text.Encoding.Unicode.GetByteCount(json);
         }
 
         private static void Log(string log)
